@@ -120,10 +120,8 @@ namespace                TdgssNetConfig
                     // delay check and is reported as invalid.
                     Match match = rx.Match(args[i]);
 
-                    // A Match always has as many groups as the pattern, even when it fails, so
-                    // this test is always true and unmatched arguments fall to the default case
-                    // with an empty key.
-                    if (match.Groups.Count == 3)
+                    // Arguments that are not in the /name:value form go on to the delay check.
+                    if (match.Success)
                     {
                         string key      = match.Groups["key"].Value;
                         string value    = match.Groups["value"].Value;
@@ -236,9 +234,8 @@ namespace                TdgssNetConfig
                         // Only the slash form is accepted here; "-delay" is reported as invalid.
                         match =     rx.Match(args[i]);
 
-                        // Always true for the same reason as the check above, so an unmatched
-                        // argument reaches the group-value test and then the error below.
-                        if (match.Groups.Count == 3)
+                        // An unmatched argument is reported by the error below.
+                        if (match.Success)
                         {
                             if (match.Groups[1].Value == C_delay ||
                                 match.Groups[1].Value == C_delaysign)

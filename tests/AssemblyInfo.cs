@@ -1,0 +1,4 @@
+using Xunit;
+
+// The window tests need one thread.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
