@@ -35,7 +35,16 @@ namespace Tests
                     before.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     seen.Add(form.Text + ": " + (text == null ? form.GetType().Name : text.GetValue(form)));
-                    DialogResult result = answer(form);
+                    DialogResult result;
+                    try
+                    {
+                        result = answer(form);
+                    }
+                    catch (Exception e)
+                    {
+                        seen.Add("answer failed: " + e);
+                        result = DialogResult.Cancel;
+                    }
                     if (form.Modal)
                     {
                         form.DialogResult = result;
@@ -57,6 +66,22 @@ namespace Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Answers Mono's file dialog: types the path into its file name box and accepts it.
+        /// </summary>
+        public static DialogResult PickFile(Form dialog, string path)
+        {
+            foreach (Control child in dialog.Controls)
+            {
+                if (child.GetType() == typeof(ComboBox) && ((ComboBox)child).DropDownStyle == ComboBoxStyle.DropDown)
+                {
+                    child.Text = path;
+                }
+            }
+            dialog.AcceptButton.PerformClick();
+            return DialogResult.OK;
         }
 
         public static T Get<T>(object target, string field)

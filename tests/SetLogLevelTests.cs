@@ -112,30 +112,13 @@ namespace Tests
             File.WriteAllText(picked, "<configuration/>");
             Dialogs.Answer(() => Dialogs.Get<Button>(form, "browse").PerformClick(), dialog =>
             {
-                FileDialogInput(dialog).Text = picked;
-                dialog.AcceptButton.PerformClick();
-                return DialogResult.OK;
+                return Dialogs.PickFile(dialog, picked);
             });
             Assert.Equal(picked, Dialogs.Get<TextBox>(form, "configFileText").Text);
 
             Dialogs.Answer(() => Dialogs.Get<Button>(form, "browseLog").PerformClick(), dialog => DialogResult.Cancel);
             Assert.Equal("c:\\TdTrace.log", Dialogs.Get<TextBox>(form, "logFileText").Text);
             Assert.True(form.Visible);
-        }
-
-        /// <summary>
-        /// The file name box of Mono's file dialog: its one editable combo box.
-        /// </summary>
-        private static Control FileDialogInput(Form dialog)
-        {
-            foreach (Control child in dialog.Controls)
-            {
-                if (child.GetType() == typeof(ComboBox) && ((ComboBox)child).DropDownStyle == ComboBoxStyle.DropDown)
-                {
-                    return child;
-                }
-            }
-            return null;
         }
 
         [Fact]

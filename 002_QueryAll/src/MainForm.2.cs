@@ -1025,7 +1025,7 @@ namespace QueryAll
 
         private void resultsList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            Results.Item(e.Index).Save = !Results.Item(e.Index).Save;
+            Results.Item(e.Index).Save = e.NewValue == CheckState.Checked;
         }
 
         private void commandHistoryToolStripMenuItem_Click(object sender, EventArgs e)

@@ -33,7 +33,8 @@ namespace QueryAll
             QAObject q = new QAObject();
             q.Obj = obj;
             q.Name = name;
-            TreeNode node = Form.GetTreeView().Nodes[(int)type].Nodes.Add(name);
+            // The root nodes are named after the types: ConnectionsNode, CommandsNode and so on.
+            TreeNode node = Form.GetTreeView().Nodes[type + "sNode"].Nodes.Add(name);
             node.Tag = objects.Count;
             objects.Add(q);
             nodes.Add(node);

@@ -39,6 +39,15 @@ namespace Teradata.Client.Provider
             set { Inner.CommandType = value; }
         }
 
+        /// <summary>
+        /// Typed, so that the object browser offers the session's TdConnection for it.
+        /// </summary>
+        public new TdConnection Connection
+        {
+            get { return connection; }
+            set { connection = value; }
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new TdParameterCollection Parameters
         {

@@ -57,15 +57,20 @@ namespace Teradata.Client.Provider
         };
 
         internal readonly NpgsqlParameter Inner = new NpgsqlParameter();
+        private TdType? tdType;
 
         /// <summary>
         /// Setting a TdType that differs from the one the parameter already has sets the type handed
-        /// on; the same one leaves a type that follows the value as it is.
+        /// on; the same one leaves a type that follows the value as it is. Setting DbType clears it.
         /// </summary>
         public TdType TdType
         {
             get
             {
+                if (tdType.HasValue)
+                {
+                    return tdType.Value;
+                }
                 NpgsqlDbType type;
                 try
                 {
@@ -90,6 +95,7 @@ namespace Teradata.Client.Provider
                 {
                     return;
                 }
+                tdType = value;
                 for (int i = 0; i < Types.GetLength(0); i++)
                 {
                     if ((TdType)Types[i, 0] == value)
@@ -104,7 +110,11 @@ namespace Teradata.Client.Provider
         public override DbType DbType
         {
             get { return Inner.DbType; }
-            set { Inner.DbType = value; }
+            set
+            {
+                Inner.DbType = value;
+                tdType = null;
+            }
         }
 
         public override ParameterDirection Direction
@@ -152,6 +162,7 @@ namespace Teradata.Client.Provider
         public override void ResetDbType()
         {
             Inner.ResetDbType();
+            tdType = null;
         }
 
         /// <summary>
