@@ -136,7 +136,8 @@ namespace Teradata.Client.Provider
             }
             catch (NpgsqlException e)
             {
-                throw new TdException(e, Transaction == null);
+                // A transaction that has ended no longer has a connection.
+                throw new TdException(e, Transaction == null || Transaction.Connection == null);
             }
             for (int i = 0; i < parameters.Count; i++)
             {
