@@ -75,11 +75,6 @@ namespace Teradata.Client.Provider
             return command;
         }
 
-        public override DataTable GetSchema()
-        {
-            return Inner.GetSchema();
-        }
-
         public override DataTable GetSchema(string collectionName)
         {
             return Inner.GetSchema(collectionName);
