@@ -42,7 +42,8 @@ namespace Tests
                 string output;
                 Assert.Equal(1, Run(out output, help, "/schema:s", "/xml:x", "/out:o"));
                 Assert.StartsWith("TdgssNetConfig: builds the security extensions assembly", output);
-                Assert.Contains("/schema:<pathname>", output);
+                Assert.Contains("/schema:<pathname>      The folder that holds SDKExtensions.xsd\n", output);
+                Assert.DoesNotContain("_Text", output);
                 Assert.DoesNotContain("Executing", output);
             }
         }
@@ -54,13 +55,13 @@ namespace Tests
             Assert.Equal(1, Run(out output, "/bogus:1", "/a:x", "/alpath:y", "/delay+", "/delaysign-", "-delay", "/Out:z"));
             string[] lines = output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(new[] {
-                "\"/bogus:1\" InvalidOption",
-                "\"/alpath:y\" DuplicateOption",
-                "\"-delay\" InvalidOption",
-                "\"/Out:z\" InvalidOption",
-                "\"/schema\" RequiredOption",
-                "\"/xml\" RequiredOption",
-                "\"/out\" RequiredOption",
+                "\"/bogus:1\" is not a valid option.",
+                "\"/alpath:y\" is given more than once.",
+                "\"-delay\" is not a valid option.",
+                "\"/Out:z\" is not a valid option.",
+                "\"/schema\" is required.",
+                "\"/xml\" is required.",
+                "\"/out\" is required.",
                 "The command line has errors; nothing was built." }, new ArraySegment<string>(lines, 1, lines.Length - 1));
         }
 
@@ -92,7 +93,7 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(work, "al"));
             string output;
             Assert.Equal(1, Run(out output, "/alpath:al", "/schema:in", "/xml:in", "/out:out"));
-            Assert.Contains("al/Al.exe FileDoesNotExist", output);
+            Assert.Contains("al/Al.exe does not exist.", output);
             Assert.Contains("Looking in the folders of the PATH environment variable:", output);
             Assert.Contains("Looking in the current directory:\n  Trying Al.exe", output);
             Assert.EndsWith("Error: the assembly linker (Al.exe) was not found. Use /alpath:<pathname> to give the folder that holds it.\n", output);

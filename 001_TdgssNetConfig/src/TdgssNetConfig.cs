@@ -314,15 +314,15 @@ namespace                TdgssNetConfig
         }
 
         /// <summary>
-        /// Prints the option in quotes followed by the error key, e.g. "/out" RequiredOption, and
-        /// marks the options as failed. The key is printed as is, not looked up as a resource.
+        /// Prints the option in quotes followed by the error text looked up by its key, e.g. for
+        /// "/out" RequiredOption, and marks the options as failed.
         /// </summary>
         internal void PrependOptionAndWriteError(string option, string error)
         {
             StringBuilder sb = new StringBuilder("\"");
             sb.Append(option);
             sb.Append("\" ");
-            sb.Append(error);
+            sb.Append(TdgssNetConfigMsgs.Instance.GetString(error));
 
             Console.WriteLine(sb.ToString());
 
@@ -342,31 +342,31 @@ namespace                TdgssNetConfig
         }
 
         /// <summary>
-        /// Pads usage strings to 24 columns so the descriptions line up. The descriptions printed
-        /// are the resource key names, not looked-up text.
+        /// Pads usage strings to 24 columns so the descriptions line up. The descriptions are
+        /// looked up in the resources.
         /// </summary>
         internal static void DisplayHelp()
         {
             //  So the StringBuilder's ToString() won't append \n to the end of it.
             //  This makes StringBuilder like a cout.
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0}\n", TdgssNetConfigMsgs.SKEY_Usage);
-            sb.AppendFormat("{0}\n\n", TdgssNetConfigMsgs.SKEY_Options);
-            sb.AppendFormat("  {0,-24}{1}\n", C_SlashHelpUsage, TdgssNetConfigMsgs.SKEY_Help_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_AlPathUsage, TdgssNetConfigMsgs.SKEY_AlPath_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_DelaySignUsage, TdgssNetConfigMsgs.SKEY_DelaySign_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_KeyfileUsage, TdgssNetConfigMsgs.SKEY_Keyfile_Text);
+            sb.AppendFormat("{0}\n", TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Usage));
+            sb.AppendFormat("{0}\n\n", TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Options));
+            sb.AppendFormat("  {0,-24}{1}\n", C_SlashHelpUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Help_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_AlPathUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_AlPath_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_DelaySignUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_DelaySign_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_KeyfileUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Keyfile_Text));
             sb.AppendFormat("  {0,-24}{1}\n  {2,24}{3}\n",
-                            C_OutUsage, TdgssNetConfigMsgs.SKEY_Out_Text,
+                            C_OutUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Out_Text),
                             " ", C_OutFile);
-            sb.AppendFormat("  {0,-24}{1}\n", C_ProductvUsage, TdgssNetConfigMsgs.SKEY_Product_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_SchemaUsage, TdgssNetConfigMsgs.SKEY_Schema_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_VersionUsage, TdgssNetConfigMsgs.SKEY_Version_Text);
-            sb.AppendFormat("  {0,-24}{1}\n", C_XmlUsage, TdgssNetConfigMsgs.SKEY_Xml_Text);
-            sb.AppendFormat("\n{0}\n", TdgssNetConfigMsgs.SKEY_Source_Text);
-            sb.AppendFormat("  {0,-24} {1}\n", C_FileUsage, TdgssNetConfigMsgs.SKEY_FileName_Text);
-            sb.AppendFormat("  {0}\n  {1,24}{2}\n", C_EmbedUsage, " ", TdgssNetConfigMsgs.SKEY_Embed_Text);
-            sb.AppendFormat("  {0}\n  {1,24}{2}\n", C_LinkUsage, " ", TdgssNetConfigMsgs.SKEY_Link_Text);
+            sb.AppendFormat("  {0,-24}{1}\n", C_ProductvUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Product_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_SchemaUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Schema_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_VersionUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Version_Text));
+            sb.AppendFormat("  {0,-24}{1}\n", C_XmlUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Xml_Text));
+            sb.AppendFormat("\n{0}\n", TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Source_Text));
+            sb.AppendFormat("  {0,-24} {1}\n", C_FileUsage, TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_FileName_Text));
+            sb.AppendFormat("  {0}\n  {1,24}{2}\n", C_EmbedUsage, " ", TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Embed_Text));
+            sb.AppendFormat("  {0}\n  {1,24}{2}\n", C_LinkUsage, " ", TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Link_Text));
             
             Console.WriteLine(sb.ToString());
 
@@ -438,7 +438,7 @@ namespace                TdgssNetConfig
                 }
 
                 Console.WriteLine("\n" + AlExeFullyQualName + " " +
-                    TdgssNetConfigMsgs.SKEY_FileDoesNotExist);
+                    TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_FileDoesNotExist));
                 Console.WriteLine(TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_Looking_OtherLocations_Text));
             }
 
