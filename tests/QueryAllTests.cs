@@ -205,10 +205,10 @@ namespace Tests
             Field<QAOptions>("Options").MaxRows = 3;
             Connect("Teradata.Client.Provider", TdConnection);
             Assert.Empty(Execute("select 1 as i, null as n, 12.30::numeric(10,2) as d, date '2020-01-02' as dt, '\\x01ff'::bytea as b, "
-                + "decode(repeat('ab', 500), 'hex') as big, repeat('c', 501) as long, 'x  ' as padded; "
+                + "decode(repeat('ab', 500), 'hex') as big, repeat('c', 501) as long, 'x  ' as padded, time '01:02:03' as t, interval '1 day 02:03:04' as iv; "
                 + "create temp table g(g int); insert into g select generate_series(1, 5); select * from g", "executeReaderMenuItem"));
 
-            Assert.Equal(new object[] { "1", "[NULL]", "12.30", new DateTime(2020, 1, 2).ToString(), "01-FF", "Saved to blob0.bin", "Saved to clob0.txt", "x" },
+            Assert.Equal(new object[] { "1", "[NULL]", "12.30", new DateTime(2020, 1, 2).ToString(), "01-FF", "Saved to blob0.bin", "Saved to clob0.txt", "x", "01:02:03", "1.02:03:04" },
                 Result(0).Rows[0].ItemArray);
             Assert.Equal(500, File.ReadAllBytes(Path.Combine(work, "blob0.bin")).Length);
             Assert.Equal(new string('c', 501), File.ReadAllText(Path.Combine(work, "clob0.txt")));
@@ -354,6 +354,16 @@ namespace Tests
             Assert.Equal("Transaction - Rolled Back\n3: insert into t values (2) [RA: 1]\nTransaction - Committed\n2: insert into t values (1) [RA: 1]\n",
                 HistoryText(Connection().Nodes[0]) + HistoryText(Connection().Nodes[1]));
 
+            // PostgreSQL aborts the transaction at an error: Commit fails, Rollback ends it.
+            Click("beginTransactionBtn");
+            Execute("insert into t values (3)", "executeNonQueryMenuItem");
+            Execute("insert into nosuchtable values (1)", "executeNonQueryMenuItem");
+            Assert.StartsWith(": The transaction was rolled back", Answer("commitBtn", dialog => DialogResult.OK)[0]);
+            Click("rollbackMenuItem");
+            Assert.Equal("Transaction - Rolled Back\n5: insert into nosuchtable values (1) [RA: 0]\n"
+                + "[PostgreSQL] [42P01] relation \"nosuchtable\" does not exist [RB:True]\n4: insert into t values (3) [RA: 1]\n",
+                HistoryText(Connection().Nodes[0]));
+
             Click("removeRBTransactionsBtn");
             Assert.Equal("Transaction - Committed", Connection().Nodes[0].Text);
             Execute("select count(*) from t", "executeReaderMenuItem");
@@ -416,6 +426,7 @@ namespace Tests
             Assert.Equal(4, Field<TabControl>("mainTabControl").TabPages.Count - 1);
 
             Dialogs.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0, "kept"));
+            Dialogs.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0));
             Assert.Equal("kept", Field<TabControl>("mainTabControl").TabPages[3].Text);
             results.Items[0].Selected = true;
             Click("viewResultSchemaToolStripMenuItem");
@@ -462,6 +473,9 @@ namespace Tests
         public void OptionsChangeThresholdsAndFonts()
         {
             Connect("Teradata.Client.Provider", TdConnection);
+            Font unchanged = form.Font;
+            Answer("optionsToolStripMenuItem", dialog => DialogResult.OK);
+            Assert.Equal(unchanged, form.Font);
             Font font = new Font(FontFamily.GenericMonospace, 12);
             Answer("optionsToolStripMenuItem", dialog =>
             {
@@ -479,6 +493,7 @@ namespace Tests
         public void ObjectBrowserEditsAreWrittenToTheExecutionHistory()
         {
             Connect("Teradata.Client.Provider", TdConnection);
+            int commandText = -1;
             List<string> seen = Answer("objectBrowserToolStripMenuItem", dialog =>
             {
                 TreeView tree = ((ObjectsForm)dialog).GetTreeView();
@@ -497,6 +512,7 @@ namespace Tests
                     return null;
                 };
                 Dialogs.Call(dialog, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(property("CommandTimeout").Index, "45"));
+                commandText = property("CommandText").Index;
                 foreach (string name in new[] { "CommandType", "DesignTimeVisible", "Connection" })
                 {
                     properties.SelectedIndices.Clear();
@@ -509,6 +525,10 @@ namespace Tests
                 return DialogResult.OK;
             });
             Assert.Equal(new[] { "Objects: ObjectsForm" }, seen);
+            // An edit cancelled with Esc changes nothing.
+            ObjectsForm objects = Dialogs.Get<ObjectsForm>(form, "MyObjectsForm");
+            Assert.Empty(Dialogs.Answer(() => Dialogs.Call(objects, "objectListView_AfterLabelEdit", Dialogs.Get<ListView>(objects, "objectListView"),
+                new LabelEditEventArgs(commandText)), dialog => DialogResult.OK));
             List<string> lines = new List<string>();
             foreach (ListViewItem line in Field<ListView>("executionListView").Items)
             {

@@ -158,6 +158,8 @@ namespace QueryAll
 
 	private void resultsList_AfterLabelEdit(object sender, LabelEditEventArgs e)
 	{
+		if (e.Label == null)
+			return;
 		Results.Item(e.Item).Name = e.Label;
 		Results.Item(e.Item).ResultTable.TableName = e.Label;
 		mainTabControl.TabPages[e.Item + MainTabCount].Text = e.Label;

@@ -937,7 +937,6 @@ namespace QueryAll
             // SQLBox
             // 
             this.SQLBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.SQLBox.Font = new System.Drawing.Font("Courier New", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.SQLBox.Location = new System.Drawing.Point(6, 44);
             this.SQLBox.Name = "SQLBox";
             this.SQLBox.Size = new System.Drawing.Size(488, 70);

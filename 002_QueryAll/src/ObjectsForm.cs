@@ -156,6 +156,8 @@ namespace QueryAll {
 		}
 
 		private void objectListView_AfterLabelEdit(object sender, LabelEditEventArgs e) {
+			if (e.Label == null)
+				return;
 			try {
 				QAObject q = Objects.Item(CurrentObjectIndex);
 				PropertyInfo p = (PropertyInfo)(objectListView.Items[e.Item].Tag);

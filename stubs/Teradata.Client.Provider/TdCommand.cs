@@ -123,7 +123,8 @@ namespace Teradata.Client.Provider
         private T Run<T>(Func<NpgsqlCommand, T> execute)
         {
             Inner.Connection = connection == null ? null : connection.Inner;
-            Inner.Transaction = (NpgsqlTransaction)Transaction;
+            TdTransaction transaction = (TdTransaction)Transaction;
+            Inner.Transaction = transaction == null ? null : transaction.Inner;
             Inner.Parameters.Clear();
             foreach (TdParameter parameter in parameters)
             {
@@ -136,8 +137,13 @@ namespace Teradata.Client.Provider
             }
             catch (NpgsqlException e)
             {
-                // A transaction that has ended no longer has a connection.
-                throw new TdException(e, Transaction == null || Transaction.Connection == null);
+                // A transaction that has ended no longer has a connection; PostgreSQL aborts an
+                // open one at a server error.
+                if (transaction != null && transaction.Connection != null && e is PostgresException)
+                {
+                    transaction.Aborted = true;
+                }
+                throw new TdException(e, transaction == null || transaction.Connection == null || transaction.Aborted);
             }
             for (int i = 0; i < parameters.Count; i++)
             {

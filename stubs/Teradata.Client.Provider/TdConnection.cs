@@ -65,7 +65,7 @@ namespace Teradata.Client.Provider
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            return Inner.BeginTransaction(isolationLevel);
+            return new TdTransaction(this, Inner.BeginTransaction(isolationLevel));
         }
 
         protected override DbCommand CreateDbCommand()

@@ -17,7 +17,7 @@ namespace Teradata.Client.Provider
         /// <summary>The SQLSTATE code of a server error; empty for a client error.</summary>
         public string Number { get; internal set; }
         public string Message { get; internal set; }
-        /// <summary>True when the failed statement's work was undone with it, which is so outside an explicit transaction.</summary>
+        /// <summary>True when the failed statement's work was undone with it, which is so outside an explicit transaction and, for a server error, inside one.</summary>
         public bool TxRolledBack { get; internal set; }
     }
 
