@@ -49,14 +49,5 @@ namespace Teradata.Client.Provider
         {
             Inner.Rollback();
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Inner.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
