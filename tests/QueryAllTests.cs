@@ -205,10 +205,10 @@ namespace Tests
             Field<QAOptions>("Options").MaxRows = 3;
             Connect("Teradata.Client.Provider", TdConnection);
             Assert.Empty(Execute("select 1 as i, null as n, 12.30::numeric(10,2) as d, date '2020-01-02' as dt, '\\x01ff'::bytea as b, "
-                + "decode(repeat('ab', 500), 'hex') as big, repeat('c', 501) as long, 'x  ' as padded, time '01:02:03' as t, interval '1 day 02:03:04' as iv; "
+                + "decode(repeat('ab', 500), 'hex') as big, repeat('c', 501) as long, 'x  ' as padded, time '01:02:03' as t, interval '1 day 02:03:04' as iv, 2 as i; "
                 + "create temp table g(g int); insert into g select generate_series(1, 5); select * from g", "executeReaderMenuItem"));
 
-            Assert.Equal(new object[] { "1", "[NULL]", "12.30", new DateTime(2020, 1, 2).ToString(), "01-FF", "Saved to blob0.bin", "Saved to clob0.txt", "x", "01:02:03", "1.02:03:04" },
+            Assert.Equal(new object[] { "1", "[NULL]", "12.30", new DateTime(2020, 1, 2).ToString(), "01-FF", "Saved to blob0.bin", "Saved to clob0.txt", "x", "01:02:03", "1.02:03:04", "2" },
                 Result(0).Rows[0].ItemArray);
             Assert.Equal(500, File.ReadAllBytes(Path.Combine(work, "blob0.bin")).Length);
             Assert.Equal(new string('c', 501), File.ReadAllText(Path.Combine(work, "clob0.txt")));
@@ -217,6 +217,14 @@ namespace Tests
             Assert.Equal("Records Returned = 5", Field<Label>("label11").Text);
             Assert.Equal("Records Affected: 5", Field<ToolStripStatusLabel>("raLabel").Text);
             Assert.Equal(5, Field<TabControl>("mainTabControl").TabPages.Count);
+
+            // A reader whose GetString takes only strings still gives a time's text.
+            DataTable times = new DataTable();
+            times.Columns.Add("t", typeof(TimeSpan));
+            times.Rows.Add(new TimeSpan(1, 2, 3));
+            DataTable read = null;
+            Assert.Empty(Dialogs.Answer(() => read = (DataTable)Dialogs.Call(form, "DataTableFromReader", new DataTableReader(times), "t"), dialog => DialogResult.OK));
+            Assert.Equal("01:02:03", read.Rows[0][0]);
 
             List<string> seen = Execute("select * from nosuchtable", "executeReaderMenuItem");
             Assert.StartsWith(": 42P01: relation \"nosuchtable\" does not exist", seen[0]);
@@ -428,6 +436,9 @@ namespace Tests
             Dialogs.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0, "kept"));
             Dialogs.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0));
             Assert.Equal("kept", Field<TabControl>("mainTabControl").TabPages[3].Text);
+            results.SelectedIndices.Clear();
+            Click("viewResultToolStripMenuItem");
+            Click("viewResultSchemaToolStripMenuItem");
             results.Items[0].Selected = true;
             Click("viewResultSchemaToolStripMenuItem");
             Assert.Equal("a", ((DataTable)Field<DataGridView>("resultDataGridView").DataSource).Rows[0]["ColumnName"]);
@@ -512,6 +523,7 @@ namespace Tests
                     return null;
                 };
                 Dialogs.Call(dialog, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(property("CommandTimeout").Index, "45"));
+                Dialogs.Call(dialog, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(property("CommandText").Index, "select '\\' as \"q\""));
                 commandText = property("CommandText").Index;
                 foreach (string name in new[] { "CommandType", "DesignTimeVisible", "Connection" })
                 {
@@ -534,9 +546,9 @@ namespace Tests
             {
                 lines.Add(line.Text);
             }
-            Assert.Equal(new[] { "Command.CommandTimeout = 45;", "Command.CommandType = System.Data.CommandType.StoredProcedure;",
-                "Command.DesignTimeVisible = False;", "Command.Connection = Teradata.Client.Provider.TdConnection;",
-                "Command.CommandType = CommandType.StoredProcedure;" }, lines.GetRange(lines.Count - 5, 5));
+            Assert.Equal(new[] { "Command.CommandTimeout = 45;", "Command.CommandText = \"select '\\\\' as \\\"q\\\"\";",
+                "Command.CommandType = System.Data.CommandType.StoredProcedure;", "Command.DesignTimeVisible = False;", "Command.Connection = Connection;",
+                "Command.CommandType = CommandType.StoredProcedure;" }, lines.GetRange(lines.Count - 6, 6));
             Assert.Equal("45", Field<ToolStripTextBox>("commandTOBox").Text);
             Assert.Equal(1, Field<ToolStripComboBox>("commandTypeComboBox").SelectedIndex);
         }

@@ -190,6 +190,10 @@ namespace Tests
             Assert.Single(seen);
             Assert.StartsWith(": Unexpected end of file", seen[0]);
             Assert.Equal("<configuration><system.diagnostics>", File.ReadAllText(broken));
+
+            string missing = Path.Combine(work, "missing.config");
+            Assert.StartsWith(": Could not find file", Assert.Single(Save(missing, DialogResult.OK)));
+            Assert.False(File.Exists(missing));
         }
 
         [Fact]

@@ -28,8 +28,14 @@ namespace Tests
             info.WorkingDirectory = work;
             using (Process p = Process.Start(info))
             {
-                output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
+                System.Threading.Tasks.Task<string> read = p.StandardOutput.ReadToEndAsync();
+                // A tool that hangs is stopped, and its exit code tells.
+                if (!p.WaitForExit(60000))
+                {
+                    p.Kill();
+                    p.WaitForExit();
+                }
+                output = read.Result;
                 return p.ExitCode;
             }
         }
@@ -85,6 +91,13 @@ namespace Tests
             Assert.Equal(schema, ReadResource(built, "Teradata.Net.Security.SDKExtensions.xsd"));
             Assert.Equal(xml, ReadResource(built, "Teradata.Net.Security.TdgssUserConfigFile.xml"));
             Assert.Equal("2.1", built.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion);
+
+            // A linker that writes more than a pipe holds runs to its end, and its exit code is the tool's.
+            Directory.CreateDirectory(Path.Combine(work, "loud"));
+            File.WriteAllText(Path.Combine(work, "loud", "Al.exe"), "#!/bin/sh\nhead -c 300000 /dev/zero | tr '\\0' x\necho failed >&2\nexit 3\n");
+            Process.Start("chmod", "+x " + Path.Combine(work, "loud", "Al.exe")).WaitForExit();
+            Assert.Equal(3, Run(out output, "/alpath:loud", "/schema:in", "/xml:in", "/out:out"));
+            Assert.Contains(new string('x', 300000) + "\nfailed\n", output);
         }
 
         [Fact]

@@ -94,9 +94,9 @@ namespace                TdgssNetConfig
 
             for (int i = 0; i < argslength; i++)
             {
-                // Substring(0, 1) throws on an empty argument. Anything not starting with / or -
-                // is passed to Al.exe quoted, as a source file.
-                if (args[i].Substring(0, 1) != "/" && args[i].Substring(0, 1) != "-")
+                // Anything not starting with / or - is passed to Al.exe quoted, as a source file;
+                // an empty argument goes on to be reported as an invalid option.
+                if (args[i].Length > 0 && args[i].Substring(0, 1) != "/" && args[i].Substring(0, 1) != "-")
                 {
                     AlOptions.Append(GetQuotedArgument(args[i]) + " ");
                     continue;
@@ -495,6 +495,7 @@ namespace                TdgssNetConfig
             {
                 // Throws if the key exists but has no InstallRoot value.
                 installRoot = regKey.GetValue("InstallRoot").ToString();
+                regKey.Close();
                 //  installRoot = C:\WINDOWS\Microsoft.NET\Framework
                 verDir = String.Format("v{0}.{1}.{2}\\",
                             Environment.Version.Major,
@@ -523,6 +524,7 @@ namespace                TdgssNetConfig
             {
                 // Throws if the key exists but has no CurrentInstallFolder value.
                 string sdkInstallFolder = regKey.GetValue("CurrentInstallFolder").ToString();
+                regKey.Close();
                 string binFolder = Path.Combine(sdkInstallFolder, "bin");
 
                 alExePath = Path.Combine(binFolder, AlExeFileName);
@@ -543,24 +545,27 @@ namespace                TdgssNetConfig
         /// </summary>
         internal static int RunAlExe(string AlExe, Options options)
         {
-            Process p = new Process();
-            p.StartInfo.CreateNoWindow          = true;
-            p.StartInfo.UseShellExecute         = false;
-            p.StartInfo.RedirectStandardError   = true;
-            p.StartInfo.RedirectStandardOutput  = true;
-            p.StartInfo.FileName                = AlExe;
-            p.StartInfo.Arguments               = options.GetOptions();
-            // FileName and Arguments print with no space between them except the one the arguments
-            // start with.
-            Console.WriteLine(TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_ExecutingCmd_Text) + p.StartInfo.FileName + p.StartInfo.Arguments + "\n");
+            using (Process p = new Process())
+            {
+                p.StartInfo.CreateNoWindow          = true;
+                p.StartInfo.UseShellExecute         = false;
+                p.StartInfo.RedirectStandardError   = true;
+                p.StartInfo.RedirectStandardOutput  = true;
+                p.StartInfo.FileName                = AlExe;
+                p.StartInfo.Arguments               = options.GetOptions();
+                // FileName and Arguments print with no space between them except the one the arguments
+                // start with.
+                Console.WriteLine(TdgssNetConfigMsgs.Instance.GetString(TdgssNetConfigMsgs.SKEY_ExecutingCmd_Text) + p.StartInfo.FileName + p.StartInfo.Arguments + "\n");
 
-            p.Start();
-            // Both streams are redirected but read only after exit, so if Al.exe fills a pipe
-            // buffer it can block and this wait never returns.
-            p.WaitForExit();
-            Console.WriteLine(p.StandardOutput.ReadToEnd());
-            Console.WriteLine(p.StandardError.ReadToEnd());
-            return p.ExitCode;
+                p.Start();
+                // Both streams are read while Al.exe runs, the errors on another thread, so neither
+                // pipe buffer can fill up and block it.
+                System.Threading.Tasks.Task<string> errors = p.StandardError.ReadToEndAsync();
+                Console.WriteLine(p.StandardOutput.ReadToEnd());
+                p.WaitForExit();
+                Console.WriteLine(errors.Result);
+                return p.ExitCode;
+            }
         }
         #endregion
     }

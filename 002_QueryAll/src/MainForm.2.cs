@@ -144,7 +144,7 @@ namespace QueryAll
                     if (j == 0) // Name subItem
                         item.Text = temp[j].ToString();
                     else
-                        if (temp[j] == null) // NULL temp subItem
+                        if (temp[j] == DBNull.Value) // NULL temp subItem
                             item.SubItems.Add(Options.NullString);
                     else
                         item.SubItems.Add(temp[j].ToString());
@@ -188,7 +188,9 @@ namespace QueryAll
                         rollBackBtn_Click(null, null);
                     else
                         return false;
-
+                    // A commit or rollback that failed keeps the session and its transaction.
+                    if (InTransaction)
+                        return false;
                 }
 
 

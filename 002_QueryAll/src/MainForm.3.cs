@@ -48,6 +48,7 @@ namespace QueryAll
 	{
 		OptionsForm of = new OptionsForm(Options);
 		of.ShowDialog();
+		of.Dispose();
 		foreach (Form f in Application.OpenForms)
 		{
 			UpdateGeneralFonts(f);
@@ -91,12 +92,13 @@ namespace QueryAll
 		DialogResult dr = sfd.ShowDialog();
 		if (dr == System.Windows.Forms.DialogResult.OK)
 		{
-			StreamWriter sw = new StreamWriter(sfd.FileName);
-			foreach( TreeNode tn in historyTreeView.Nodes[0].Nodes)
+			using (StreamWriter sw = new StreamWriter(sfd.FileName))
 			{
-				writeHistoryToFile(tn, sw, 0);
+				foreach( TreeNode tn in historyTreeView.Nodes[0].Nodes)
+				{
+					writeHistoryToFile(tn, sw, 0);
+				}
 			}
-			sw.Close();
 		}
 	}
 
@@ -345,9 +347,9 @@ namespace QueryAll
 				}
 			}
 		}
-		catch (Exception)
+		catch (Exception x)
 		{
-			MessageBox.Show("Not connected");
+			MessageBox.Show(x.Message);
 		}
 	}
 
@@ -622,6 +624,8 @@ namespace QueryAll
 
 	private void viewResultSchemaToolStripMenuItem_Click(object sender, EventArgs e)
 	{
+		if (resultsList.SelectedIndices.Count == 0)
+			return;
 		QAResult res = Results.Item(resultsList.SelectedIndices[0]);
 		if (res.SchemaTable == null)
 		{
@@ -699,6 +703,8 @@ namespace QueryAll
 
 	private void viewResultToolStripMenuItem_Click(object sender, EventArgs e)
 	{
+		if (resultsList.SelectedIndices.Count == 0)
+			return;
 		QAResult res = Results.Item(resultsList.SelectedIndices[0]);
 		LoadDataGridView(resultDataGridView, res.ResultTable);
 	}

@@ -636,7 +636,10 @@ namespace QueryAll
                 
                 foreach (DataRow row in schemaTable.Rows)
                 {
-                    resultTable.Columns.Add(RemoveRightPadding(row.ItemArray[0].ToString()) );
+                    // A name that is already taken, as in a join of two same-named keys, gives
+                    // the column a default name (Column1, Column2...).
+                    string columnName = RemoveRightPadding(row.ItemArray[0].ToString());
+                    resultTable.Columns.Add(resultTable.Columns.Contains(columnName) ? null : columnName);
                     
                 }
                 // Columns are added by position and filled by position, so reader column j must
@@ -807,7 +810,7 @@ namespace QueryAll
                                     }
                                     break;
 
-                                case "System.TimeSpan": data = reader.GetString(j);
+                                case "System.TimeSpan": data = reader.GetValue(j).ToString();
                                     break;
                                 
                                 // Any CLR type not listed here is shown as the text "Unk" rather

@@ -72,7 +72,7 @@ namespace QueryAll {
 				object val = Convert.ChangeType(propertyValue, p.PropertyType);
 				p.SetValue(o, val, null);
 				if (val is string)
-					M.AddExecutionLine(q.Name + "." + p.Name + " = \"" + propertyValue.ToString() + "\";", true);
+					M.AddExecutionLine(q.Name + "." + p.Name + " = \"" + propertyValue.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\";", true);
 				else
 					M.AddExecutionLine(q.Name + "." + p.Name + " = " + propertyValue.ToString() + ";", true);
 			}
@@ -95,7 +95,8 @@ namespace QueryAll {
 					M.AddExecutionLine(q.Name + "." + p.Name + " = " + t + "." + propertyValue.ToString() + ";", true);
 				}
 				else {
-					M.AddExecutionLine(q.Name + "." + p.Name + " = " + propertyValue.ToString() + ";", true);
+					// A listed object is written by its name, as picked; a bool as True or False.
+					M.AddExecutionLine(q.Name + "." + p.Name + " = " + propertyValueComboBox.Text + ";", true);
 				}
 			}
 			catch (Exception err) {

@@ -265,7 +265,8 @@ namespace WindowsApplication1
             {
                 xml.Load(configFile);
             }
-            catch (XmlException xe)
+            // A file that is missing, locked or malformed is reported and left as it is.
+            catch (Exception xe)
             {
                 MessageBox.Show(xe.Message);
                 return;
