@@ -1136,15 +1136,15 @@ namespace QueryAll
                     {
                         if (disconnect())
                         {
-                            DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,1));
-                            ConnectionString = node.Tag.ToString().Substring(2);
+                            DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,2));
+                            ConnectionString = node.Tag.ToString().Substring(3);
                             connect();
                         }
                     }
                     else
                     {
-                            DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,1));
-                            ConnectionString = node.Tag.ToString().Substring(2);
+                            DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,2));
+                            ConnectionString = node.Tag.ToString().Substring(3);
                             connect();
                     }
                     

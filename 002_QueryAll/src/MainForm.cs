@@ -440,11 +440,12 @@ namespace QueryAll
             if (ConnectionNode != null)
                 ConnectionNode.Collapse();
             // New connections are inserted at the top of the history tree and the previous one is
-            // collapsed. The Tag stores "S", the provider index and the connection string.
+            // collapsed. The Tag stores "S", the provider index in two digits and the connection
+            // string.
             ConnectionNode = HistoryNode.Nodes.Insert(0,DateTime.Now.ToLongTimeString() + ": " + ConnectionString);
                 ConnectionNode.ImageIndex = 3;
             ConnectionNode.SelectedImageIndex = 3;
-                ConnectionNode.Tag = "S" + DbProviderIndex.ToString() + ConnectionString;
+                ConnectionNode.Tag = "S" + DbProviderIndex.ToString("00") + ConnectionString;
             HistoryNode.Expand();
 
             
