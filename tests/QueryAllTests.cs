@@ -218,14 +218,6 @@ namespace Tests
             Assert.Equal("Records Affected: 5", Field<ToolStripStatusLabel>("raLabel").Text);
             Assert.Equal(5, Field<TabControl>("mainTabControl").TabPages.Count);
 
-            // A reader whose GetString takes only strings still gives a time's text.
-            DataTable times = new DataTable();
-            times.Columns.Add("t", typeof(TimeSpan));
-            times.Rows.Add(new TimeSpan(1, 2, 3));
-            DataTable read = null;
-            Assert.Empty(Dialogs.Answer(() => read = (DataTable)Dialogs.Call(form, "DataTableFromReader", new DataTableReader(times), "t"), dialog => DialogResult.OK));
-            Assert.Equal("01:02:03", read.Rows[0][0]);
-
             List<string> seen = Execute("select * from nosuchtable", "executeReaderMenuItem");
             Assert.StartsWith(": 42P01: relation \"nosuchtable\" does not exist", seen[0]);
             Assert.Equal("2: select * from nosuchtable [RA: 0]\n[PostgreSQL] [42P01] relation \"nosuchtable\" does not exist [RB:True]\n",

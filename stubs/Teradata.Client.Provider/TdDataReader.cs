@@ -111,14 +111,7 @@ namespace Teradata.Client.Provider
         public override long GetInt64(int ordinal) { return rows.GetInt64(ordinal); }
         public override string GetName(int ordinal) { return rows.GetName(ordinal); }
         public override int GetOrdinal(string name) { return rows.GetOrdinal(name); }
-        /// <summary>
-        /// A time or interval column gives its value's text.
-        /// </summary>
-        public override string GetString(int ordinal)
-        {
-            object value = rows.GetValue(ordinal);
-            return value is TimeSpan ? value.ToString() : rows.GetString(ordinal);
-        }
+        public override string GetString(int ordinal) { return rows.GetString(ordinal); }
         public override object GetValue(int ordinal) { return rows.GetValue(ordinal); }
         public override int GetValues(object[] values) { return rows.GetValues(values); }
         public override bool IsDBNull(int ordinal) { return rows.IsDBNull(ordinal); }
