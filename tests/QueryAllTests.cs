@@ -374,19 +374,27 @@ namespace Tests
         public void DisconnectCommitsTheOpenTransactionAndReconnectsFromHistory()
         {
             string table = "qa_" + Guid.NewGuid().ToString("N");
-            Connect("Teradata.Client.Provider", TdConnection);
+            Connect("Teradata.Client.Provider", TdConnection + ";Application Name=" + table);
             Execute("create table " + table + "(a int)", "executeNonQueryMenuItem");
             Click("beginTransactionBtn");
             Execute("insert into " + table + " values (1)", "executeNonQueryMenuItem");
             Assert.Equal(new[] { "Confirm Disconnect: Are you sure you would like to end current session?",
                 "Commit Transaction: Would you like to commit changes to current transaction?" }, Answer("disconnectBtn", dialog => DialogResult.Yes));
             Assert.Equal("Status: Not Connected", Field<ToolStripStatusLabel>("statusLabel").Text);
+            string sqlite = "Data Source=" + Path.Combine(work, "q.db");
+            Connect("Mono.Data.Sqlite", sqlite);
+            Answer("disconnectBtn", dialog => DialogResult.Yes);
 
-            Field<TreeView>("historyTreeView").SelectedNode = Connection();
+            // The reconnected string is remembered under its own provider, not the last one picked.
+            Field<TreeView>("historyTreeView").SelectedNode = Field<TreeView>("historyTreeView").Nodes[0].Nodes[1];
             Click("reconnectToolStripMenuItem");
             Assert.Equal("Status: Connected", Field<ToolStripStatusLabel>("statusLabel").Text);
             Execute("select count(*) from " + table + "; drop table " + table, "executeReaderMenuItem");
             Assert.Equal("1", Result(0).Rows[0][0]);
+            Answer("disconnectBtn", dialog => DialogResult.Yes);
+            List<string> offered = new List<string>();
+            Connect("Mono.Data.Sqlite", sqlite, offered);
+            Assert.DoesNotContain(offered, remembered => remembered.Contains(table));
         }
 
         [Fact]

@@ -1137,6 +1137,7 @@ namespace QueryAll
                         if (disconnect())
                         {
                             DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,2));
+                            DbInvariantName = DbProviderFactories.GetFactoryClasses().Rows[DbProviderIndex][2].ToString();
                             ConnectionString = node.Tag.ToString().Substring(3);
                             connect();
                         }
@@ -1144,6 +1145,7 @@ namespace QueryAll
                     else
                     {
                             DbProviderIndex = Convert.ToInt32(node.Tag.ToString().Substring(1,2));
+                            DbInvariantName = DbProviderFactories.GetFactoryClasses().Rows[DbProviderIndex][2].ToString();
                             ConnectionString = node.Tag.ToString().Substring(3);
                             connect();
                     }
