@@ -386,7 +386,8 @@ namespace Tests
             Answer("disconnectBtn", dialog => DialogResult.Yes);
 
             // The reconnected string is remembered under its own provider, not the last one picked.
-            Field<TreeView>("historyTreeView").SelectedNode = Field<TreeView>("historyTreeView").Nodes[0].Nodes[1];
+            TreeView history = Field<TreeView>("historyTreeView");
+            history.SelectedNode = history.Nodes[0].Nodes[1];
             Click("reconnectToolStripMenuItem");
             Assert.Equal("Status: Connected", Field<ToolStripStatusLabel>("statusLabel").Text);
             Execute("select count(*) from " + table + "; drop table " + table, "executeReaderMenuItem");
