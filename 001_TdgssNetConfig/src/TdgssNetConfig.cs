@@ -152,7 +152,7 @@ namespace                TdgssNetConfig
                                 {
                                     if (OutPresent)
                                     {
-                                        PrependOptionAndWriteError(args[i], "DuplicateOption");
+                                        PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_DuplicateOption);
                                         break;
                                     }
                                     // The value is a directory; the fixed file name is appended to
@@ -178,7 +178,7 @@ namespace                TdgssNetConfig
                                 {
                                     if (SchemaPresent)
                                     {
-                                        PrependOptionAndWriteError(args[i], "DuplicateOption");
+                                        PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_DuplicateOption);
                                         break;
                                     }
                                     // Embeds the schema under a fixed manifest resource name, e.g.
@@ -199,7 +199,7 @@ namespace                TdgssNetConfig
                                 {
                                     if (XmlPresent)
                                     {
-                                        PrependOptionAndWriteError(args[i], "DuplicateOption");
+                                        PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_DuplicateOption);
                                         break;
                                     }
                                     // Embeds the user configuration under its fixed resource name
@@ -217,12 +217,12 @@ namespace                TdgssNetConfig
                                         AlPath = value;
                                         break;
                                     }
-                                    PrependOptionAndWriteError(args[i], "DuplicateOption");
+                                    PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_DuplicateOption);
                                     break;
                                 }
                             default:
                                 {
-                                    PrependOptionAndWriteError(args[i], "InvalidOption");
+                                    PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_InvalidOption);
                                     break;
                                 }
                         }
@@ -245,7 +245,7 @@ namespace                TdgssNetConfig
                             }
                         }
 
-                        PrependOptionAndWriteError(args[i], "InvalidOption");
+                        PrependOptionAndWriteError(args[i], TdgssNetConfigMsgs.SKEY_InvalidOption);
 
                     }
                 }
@@ -261,17 +261,17 @@ namespace                TdgssNetConfig
             // separately, and reporting sets HasErrors.
             if (!SchemaPresent)
             {
-                PrependOptionAndWriteError("/schema", "RequiredOption");
+                PrependOptionAndWriteError("/schema", TdgssNetConfigMsgs.SKEY_RequiredOption);
             }
 
             if (!XmlPresent)
             {
-                PrependOptionAndWriteError("/xml", "RequiredOption");
+                PrependOptionAndWriteError("/xml", TdgssNetConfigMsgs.SKEY_RequiredOption);
             }
 
             if (!OutPresent)
             {
-                PrependOptionAndWriteError("/out", "RequiredOption");
+                PrependOptionAndWriteError("/out", TdgssNetConfigMsgs.SKEY_RequiredOption);
             }
         }
         
