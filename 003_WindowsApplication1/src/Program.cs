@@ -12,7 +12,7 @@ namespace WindowsApplication1
         [STAThread]
         static void Main(string[] args )
         {
-            int iInitLevel = 1;
+            int iInitLevel = (int)LoggingLevel.ERROR;
 
             if(0 < args.Length)
             {

@@ -281,16 +281,15 @@ namespace WindowsApplication1
             {
 
                 XmlDocument tempXML = new XmlDocument();
-                String configData = String.Format(diagnosticString, logFileText.Text);
 
                 tempXML.LoadXml(diagnosticString);
-                XmlNode diagNoode = xml.SelectSingleNode(@"/configuration/system.diagnostics");
+                XmlNode diagnosticsNode = xml.SelectSingleNode(@"/configuration/system.diagnostics");
                 XmlNode importNode;
                 XmlNode importNode2;
                 
                 // If the configuration file exists but doesn't have the system. diagnostics node,  insert the diagnostics
                 // node.  
-                if(null == diagNoode)
+                if(null == diagnosticsNode)
                 {
                     XmlNode diagNode = tempXML.DocumentElement.SelectSingleNode(@"/configuration/system.diagnostics");
 
