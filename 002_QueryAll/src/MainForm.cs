@@ -589,7 +589,7 @@ namespace QueryAll
                     }
                 } while (reader.NextResult());
                 AddExecutionLine("reader.NextResult()",false);
-                raLabel.Text = "Records Affected: " + recordsaffected.ToString(); ;
+                raLabel.Text = "Records Affected: " + recordsaffected.ToString();
                 addCommandToHistory(SQLBox.Text, recs);
                 UpdateResults();
                 populateValuesTable();
@@ -651,7 +651,6 @@ namespace QueryAll
                 {
                     DataRow dataRow = resultTable.NewRow();
 
-                    int colCount = resultTable.Columns.Count;
                     for (int j = 0; j < reader.FieldCount; j++)
                     {
 
@@ -696,7 +695,7 @@ namespace QueryAll
                                                 if (readBufferLength < ByteBufferSize)    // this is the last buffer read
                                                 {
                                                     byte[] bs = new byte[readBufferLength];
-                                                    for (int counter = 0; (long)counter < readBufferLength; counter++)
+                                                    for (int counter = 0; counter < readBufferLength; counter++)
                                                     {
 
                                                         bs[counter] = b[counter];
@@ -764,8 +763,7 @@ namespace QueryAll
                                     }
                                     else
                                     {
-                                        Decimal t = reader.GetDecimal(j);
-                                        data = t.ToString();
+                                        data = reader.GetDecimal(j).ToString();
                                     }
 
                                     break;
